@@ -263,7 +263,7 @@ namespace CrestronModule_UDP_PROCESSOR_V1_0
                     
                     __context__.SourceCodeLine = 160;
                     // This appends the checksum to TMPDATA itself. For example, "03|07|0003|D05|"
-                    // has a byte sum of 844 and gives "03|07|0003|D05|00844".
+                    // has a byte sum of 1062 and gives "03|07|0003|D05|01062".
                     MakeString ( TMPDATA , "{0}{1:d5}", TMPDATA , TMPCHECK ) ; 
                     __context__.SourceCodeLine = 161;
                     ushort __FN_FORSTART_VAL__2 = (ushort) ( 1 ) ;
@@ -584,7 +584,7 @@ object UDP_OnSocketReceive_7 ( Object __Info__ )
                         __context__.SourceCodeLine = 282;
                         // Removing the six trailing characters ("|" plus five digits) and then the
                         // eleven-character header leaves only the payload. For example,
-                        // "03|07|0003|D05|00844" becomes "D05".
+                        // "03|07|0003|D05|01062" becomes "D05".
                         MESSAGE  .UpdateValue ( Functions.Left( UDP.SocketRxBuf , (Functions.Length( UDP.SocketRxBuf ) - 6) )  ) ; 
                         __context__.SourceCodeLine = 283;
                         MESSAGE  .UpdateValue ( Functions.Right (  MESSAGE ,  (int) ( (Functions.Length( MESSAGE ) - 11) )  )  ) ; 
