@@ -19,11 +19,6 @@ namespace Host
         readonly Dictionary<object, string> names = new(ReferenceEqualityComparer.Instance);
         readonly Dictionary<object, List<object>> joins = new(ReferenceEqualityComparer.Instance);
 
-        public Wiring()
-        {
-            SplusObject.Console = (m, s) => Line?.Invoke(s);
-        }
-
         /// <summary>Creates, initialises and starts one module under a name.</summary>
         public T Add<T>(string name, T module) where T : SplusObject
         {
@@ -41,6 +36,7 @@ namespace Host
                 }
             }
             module.Output += Changed;
+            module.Printed += s => Line?.Invoke(s);
             return module;
         }
 

@@ -54,8 +54,8 @@ namespace Crestron.Logos.SplusObjects
     {
         public delegate void WaitFunction(object stateInfo);
 
-        /// <summary>Where every module's Print and Trace lines go; the host may replace it.</summary>
-        public static Action<SplusObject, string> Console = (o, s) => System.Console.Write(s);
+        /// <summary>Told of each Print and Trace text; without a listener it goes to the console.</summary>
+        public event Action<string> Printed;
         /// <summary>The folder that holds each module's NVRAM file.</summary>
         public static string NvramFolder = Environment.GetEnvironmentVariable("SPLUS_NVRAM") ?? Path.Combine(Environment.CurrentDirectory, "nvram");
         /// <summary>Told of each output change.</summary>
@@ -126,7 +126,11 @@ namespace Crestron.Logos.SplusObjects
             }
         }
 
-        public void Print(string format, params object[] args) => Console(this, args.Length == 0 ? format : string.Format(format, args));
+        public void Print(string format, params object[] args)
+        {
+            string s = args.Length == 0 ? format : string.Format(format, args);
+            if (Printed != null) Printed(s); else System.Console.Write(s);
+        }
         public void Trace(string format, params object[] args) => Print(format, args);
         /// <summary>A line for the processor's error log, which is the console here.</summary>
         public void GenerateUserNotice(string format, params object[] args) => Print("Notice: " + string.Format(format, args) + "\r\n");
