@@ -12,10 +12,11 @@ namespace Host
             string program = args.Length > 0 ? args[0] : "";
             Wiring w = program == "udp" ? Wiring.Udp()
                 : program == "weather" ? Wiring.Weather(args.Length > 2 ? args[1] : null, args.Length > 2 ? int.Parse(args[2]) : 0)
+                : program == "mms" && args.Length > 2 ? Wiring.Mms(args[1], int.Parse(args[2]))
                 : null;
             if (w == null)
             {
-                Console.Error.WriteLine("usage: Host udp | weather [server port]");
+                Console.Error.WriteLine("usage: Host udp | weather [server port] | mms server port");
                 return 2;
             }
             w.Line += s => { lock (w) Console.Write(s); };

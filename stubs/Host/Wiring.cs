@@ -43,7 +43,7 @@ namespace Host
         /// <summary>Starts each module's FunctionMain on its own thread, once all are joined.</summary>
         public Wiring Start()
         {
-            foreach (SplusObject m in Modules.Values) new Thread(() => m.FunctionMain(null)) { IsBackground = true }.Start();
+            foreach (SplusObject m in Modules.Values) m.StartFunctionMain();
             return this;
         }
         void Name(string sig, object v) { signals[sig] = v; names[v] = sig; }
@@ -70,7 +70,15 @@ namespace Host
         {
             string v = Value(sig);
             if (names.TryGetValue(sig, out string n)) Line?.Invoke(n + "=" + v.Replace("\r", "\\r").Replace("\n", "\\n") + "\n");
-            if (joins.TryGetValue(sig, out var inputs)) foreach (object i in inputs) Drive(i, v);
+            if (joins.TryGetValue(sig, out var inputs)) foreach (object i in inputs) if (i is Action<string> a) a(v); else Drive(i, v);
+        }
+
+        /// <summary>Hands each change of an output to code of the processor's own.</summary>
+        public void Join(string output, Action<string> action)
+        {
+            object o = signals[output];
+            if (!joins.TryGetValue(o, out var list)) joins[o] = list = new List<object>();
+            list.Add(action);
         }
 
         static void Drive(object input, string v)
@@ -138,5 +146,43 @@ namespace Host
             return w.Start();
         }
         Timer clock;
+
+        /// <summary>
+        /// The media-server UI driver, named "mms", joined to a TCP client of the processor that
+        /// connects to the server while TO_IP_CONNECT is high, reports FROM_IP_CLIENT_STATUS (0 idle,
+        /// 2 connected, 3 failed, 4 broken remotely), hands received text to IP_RX$ and sends IP_TX$.
+        /// </summary>
+        public static Wiring Mms(string server, int port)
+        {
+            var w = new Wiring();
+            w.Add("mms", new UserModule_ELNOREX_MMS_IP_PROCESSOR.UserModuleClass_ELNOREX_MMS_IP_PROCESSOR("mms", "1", CrestronStringEncoding.eEncodingASCII));
+            var status = (AnalogInput)w.signals["mms.FROM_IP_CLIENT_STATUS"];
+            var rx = (StringInput)w.signals["mms.IP_RX$"];
+            System.Net.Sockets.TcpClient client = null;
+            w.Join("mms.TO_IP_CONNECT", v =>
+            {
+                lock (w)
+                {
+                    client?.Close();
+                    client = null;
+                    if (v == "0") { status.Set(0); return; }
+                    var c = client = new System.Net.Sockets.TcpClient();
+                    new Thread(() =>
+                    {
+                        try { c.Connect(server, port); } catch (Exception) { status.Set(3); return; }
+                        status.Set(2);
+                        var buf = new byte[65536];
+                        int n;
+                        try { while ((n = c.GetStream().Read(buf, 0, buf.Length)) > 0) rx.Set(System.Text.Encoding.Latin1.GetString(buf, 0, n)); } catch (Exception) { }
+                        lock (w) if (client == c) { client = null; status.Set(4); }
+                    }) { IsBackground = true }.Start();
+                }
+            });
+            w.Join("mms.IP_TX$", v =>
+            {
+                try { client?.GetStream().Write(System.Text.Encoding.Latin1.GetBytes(v)); } catch (Exception) { }
+            });
+            return w.Start();
+        }
     }
 }

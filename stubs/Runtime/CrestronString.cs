@@ -137,20 +137,24 @@ namespace Crestron.Logos.SplusObjects
         internal CrestronString Gather(Func<string, int> test, int timeout)
         {
             DateTime until = timeout >= 0 ? DateTime.UtcNow.AddMilliseconds(timeout * 10.0) : DateTime.MaxValue;
+            SplusObject module = null;
+            bool waiting = false;
+            CrestronString r;
             lock (Value)
             {
                 int end;
-                bool idle = false;
                 while ((end = test(Value.ToString())) <= 0)
                 {
                     TimeSpan left = until - DateTime.UtcNow;
-                    if (timeout == -1 || left <= TimeSpan.Zero) { if (idle) Scheduler.Resume(); return Make(""); }
-                    if (!idle) { Scheduler.Suspend(); idle = true; }
+                    if (timeout == -1 || left <= TimeSpan.Zero) break;
+                    if (!waiting) { module = SplusObject.Leave(); Scheduler.Suspend(); waiting = true; }
                     Monitor.Wait(Value, timeout == -2 ? Timeout.InfiniteTimeSpan : left);
                 }
-                if (idle) Scheduler.Resume();
-                return Remove(end);
+                r = end > 0 ? Remove(end) : Make("");
             }
+            if (waiting) Scheduler.Resume();
+            module?.Enter(module.Ticket());
+            return r;
         }
     }
 }

@@ -19,12 +19,12 @@ namespace Crestron.Logos.SplusObjects
         public InputChangeHandlerWrapper(Func<object, object> handler, bool unused) { Handler = handler; }
     }
 
-    /// <summary>The handlers of one input event; each raise runs every handler on its own thread.</summary>
+    /// <summary>The handlers of one input event; each raise runs every handler as an event of the module.</summary>
     public class EventHandlers<W> : List<W>
     {
-        internal void Raise(Func<W, Func<object, object>> handler, object args)
+        internal void Raise(SplusObject owner, Func<W, Func<object, object>> handler, object args)
         {
-            foreach (W w in ToArray()) { var h = handler(w); Scheduler.Start(() => h(args)); }
+            foreach (W w in ToArray()) { var h = handler(w); owner.Run(() => h(args)); }
         }
     }
 
@@ -53,8 +53,8 @@ namespace Crestron.Logos.SplusObjects
             if (v == Value) return;
             Value = v;
             Owner.LastModifiedArrayIndex = ArrayIndex;
-            OnDigitalChange.Raise(w => w.Handler, Args());
-            (v == 1 ? OnDigitalPush : OnDigitalRelease).Raise(w => w.Handler, Args());
+            OnDigitalChange.Raise(Owner, w => w.Handler, Args());
+            (v == 1 ? OnDigitalPush : OnDigitalRelease).Raise(Owner, w => w.Handler, Args());
         }
     }
 
@@ -70,7 +70,7 @@ namespace Crestron.Logos.SplusObjects
         {
             UshortValue = v;
             Owner.LastModifiedArrayIndex = ArrayIndex;
-            OnAnalogChange.Raise(w => w.Handler, Args());
+            OnAnalogChange.Raise(Owner, w => w.Handler, Args());
         }
     }
 
@@ -90,7 +90,7 @@ namespace Crestron.Logos.SplusObjects
         protected void Changed()
         {
             Owner.LastModifiedArrayIndex = ArrayIndex;
-            OnSerialChange.Raise(w => w.Handler, new SignalEventArgs(this, ArrayIndex));
+            OnSerialChange.Raise(Owner, w => w.Handler, new SignalEventArgs(this, ArrayIndex));
         }
         public CrestronString Gather(string match, int timeout) =>
             Gather(s => { int p = s.IndexOf(match, StringComparison.Ordinal); return p < 0 ? 0 : p + match.Length; }, timeout);

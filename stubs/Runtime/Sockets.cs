@@ -48,7 +48,7 @@ namespace Crestron.Logos.SplusObjects
         }
 
         void Raise(EventHandlers<SocketHandlerWrapper> list, short status) =>
-            list.Raise(w => w.Handler, new SocketEventInfo(this, status));
+            list.Raise(m_Owner, w => w.Handler, new SocketEventInfo(this, status));
         protected void Status(short status, EventHandlers<SocketHandlerWrapper> also = null)
         {
             events.Add(() =>
@@ -67,14 +67,16 @@ namespace Crestron.Logos.SplusObjects
             IPAddress.TryParse(host, out var ip) ? ip : Array.Find(Dns.GetHostAddresses(host), a => a.AddressFamily == AddressFamily.InterNetwork);
 
         /// <summary>Reads the stream until it ends, then reports a remote break unless we closed it.</summary>
-        protected void ReceiveLoop(Socket s, Func<bool> closedHere)
+        protected Thread ReceiveLoop(Socket s, Func<bool> closedHere)
         {
-            new Thread(() =>
+            var t = new Thread(() =>
             {
                 var buf = new byte[65536];
                 try { int n; while ((n = s.Receive(buf)) > 0) Received(buf, n); } catch (Exception) { }
                 if (!closedHere()) { s.Close(); Status(4, OnSocketDisconnect); }
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
+            t.Start();
+            return t;
         }
         protected short Send(Socket s, CrestronString data)
         {
@@ -158,9 +160,7 @@ namespace Crestron.Logos.SplusObjects
                     try { c = l.AcceptSocket(); } catch (Exception) { return; }
                     client = c;
                     Status(2, OnSocketConnect);
-                    var done = new ManualResetEventSlim();
-                    ReceiveLoop(c, () => { done.Set(); return closing; });
-                    done.Wait();
+                    ReceiveLoop(c, () => closing).Join();
                     if (closing) return;
                     client = null;
                     Status(1);

@@ -79,6 +79,39 @@ namespace Crestron.Logos.SplusObjects
             InstanceName = instanceName; ReferenceID = referenceID; InheritedStringEncoding = encoding;
         }
 
+        // A module runs one event at a time, in the order they came (tickets); an event gives its
+        // turn up while it waits in Gather, and FunctionMain gives it up at WaitForInitializationComplete.
+        readonly object turn = new object();
+        long nextTicket, serving;
+        [ThreadStatic] static SplusObject running;
+        internal long Ticket() { lock (turn) return nextTicket++; }
+        internal void Enter(long ticket)
+        {
+            lock (turn) while (serving != ticket) Monitor.Wait(turn);
+            running = this;
+        }
+        /// <summary>Gives up the turn of the module whose event runs on this thread, if any; returns that module.</summary>
+        internal static SplusObject Leave()
+        {
+            SplusObject m = running;
+            if (m == null) return null;
+            running = null;
+            lock (m.turn) { m.serving++; Monitor.PulseAll(m.turn); }
+            return m;
+        }
+        /// <summary>Runs code as an event of this module, on its own thread.</summary>
+        internal void Run(Func<object> code)
+        {
+            long t = Ticket();
+            Scheduler.Start(() => { Enter(t); try { return code(); } finally { if (running == this) Leave(); } });
+        }
+        /// <summary>Starts FunctionMain on its own thread, ahead of any event that comes after.</summary>
+        public void StartFunctionMain()
+        {
+            long t = Ticket();
+            new Thread(() => { Enter(t); try { FunctionMain(null); } finally { if (running == this) Leave(); } }) { IsBackground = true }.Start();
+        }
+
         public virtual object FunctionMain(object obj) => obj;
         public virtual void LogosSplusInitialize() { }
         public virtual void LogosSimplSharpInitialize() { }
@@ -92,7 +125,7 @@ namespace Crestron.Logos.SplusObjects
             set { nvram = value; Load(); }
         }
         string NvramFile => Path.Combine(NvramFolder, GetType().Name + "." + InstanceName + ".txt");
-        IEnumerable<FieldInfo> NvramFields() => nvram.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
+        IEnumerable<FieldInfo> NvramFields() => nvram.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         string Dump()
         {
             var lines = new List<string>();
@@ -105,7 +138,7 @@ namespace Crestron.Logos.SplusObjects
             foreach (string line in File.ReadAllLines(NvramFile))
             {
                 int eq = line.IndexOf('=');
-                var f = eq < 0 ? null : nvram.GetType().GetField(line.Substring(0, eq));
+                var f = eq < 0 ? null : nvram.GetType().GetField(line.Substring(0, eq), BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (f == null) continue;
                 string v = line.Substring(eq + 1).Replace("\\r", "\r").Replace("\\n", "\n").Replace("\\\\", "\\");
                 if (f.GetValue(nvram) is CrestronString cs) cs.UpdateValue(v);
@@ -143,7 +176,7 @@ namespace Crestron.Logos.SplusObjects
         public SplusExecutionContext SplusThreadStartCode(SignalEventArgs args) => new SplusExecutionContext();
         public SplusExecutionContext SplusThreadStartCode(Wait wait) => new SplusExecutionContext();
         public SplusExecutionContext SplusFunctionMainStartCode() => new SplusExecutionContext();
-        public void WaitForInitializationComplete() { }
+        public void WaitForInitializationComplete() { if (running == this) Leave(); }
         public void ObjectCatchHandler(Exception e)
         {
             if (e.Message != "IntEvtTmt") Print("\r\n{0}: {1}\r\n", InstanceName, e);
@@ -159,7 +192,7 @@ namespace Crestron.Logos.SplusObjects
                 if (Waits.ContainsKey(name)) return;
                 var w = new Wait(this, name);
                 Waits[name] = w;
-                w.Timer = new Timer(_ => { if (Alive(w)) Scheduler.Start(() => { fn(w); return null; }); }, null, Math.Max(time, 0) * 10, Timeout.Infinite);
+                w.Timer = new Timer(_ => { if (Alive(w)) Run(() => { fn(w); return null; }); }, null, Math.Max(time, 0) * 10, Timeout.Infinite);
             }
         }
         bool Alive(Wait w) { lock (Waits) return Waits.TryGetValue(w.Name, out var x) && x == w; }

@@ -861,8 +861,9 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                 { 
                 __context__.SourceCodeLine = 2315;
                 // For example, a start of 21 with a paging value of 10 goes back to 11. A start of
-                // 10 gives 0, which is raised to 1 so the request begins at the first item.
-                LISTLIMIT = (ushort) ( (GILISTSTARTPOS - GIPAGINGVALUE) ) ; 
+                // 10 gives 0, which is raised to 1 so the request begins at the first item. The test
+                // comes before subtracting so a start of 5 cannot wrap the ushort to 65531.
+                LISTLIMIT = (ushort) ( (GILISTSTARTPOS > GIPAGINGVALUE) ? (GILISTSTARTPOS - GIPAGINGVALUE) : 0 ) ; 
                 __context__.SourceCodeLine = 2316;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt( LISTLIMIT < 1 ))  ) ) 
                     {

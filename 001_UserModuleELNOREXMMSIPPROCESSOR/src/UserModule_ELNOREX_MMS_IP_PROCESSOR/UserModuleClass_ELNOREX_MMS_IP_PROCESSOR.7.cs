@@ -681,7 +681,7 @@ object DIRECT_VOLUME_OnChange_15 ( Object __EventInfo__ )
 
     { 
     CrestronString DVCMD__DOLLAR__;
-    DVCMD__DOLLAR__  = new CrestronString( InheritedStringEncoding, 12, this );
+    DVCMD__DOLLAR__  = new CrestronString( InheritedStringEncoding, 15, this );
     
     
         SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
@@ -696,8 +696,8 @@ object DIRECT_VOLUME_OnChange_15 ( Object __EventInfo__ )
                 }
             
             __context__.SourceCodeLine = 2630;
-            // The value goes out unscaled, e.g. 42 becomes SetVolume 42; the 12-character buffer
-            // limits how long this can be.
+            // The value goes out unscaled, e.g. 42 becomes SetVolume 42; the 15-character buffer
+            // holds any value up to "SetVolume 65535".
             DVCMD__DOLLAR__  .UpdateValue ( "SetVolume " + Functions.ItoA (  (int) ( DIRECT_VOLUME  .UshortValue ) )  ) ; 
             __context__.SourceCodeLine = 2631;
             DOCOMMAND (  __context__ , DVCMD__DOLLAR__) ; 

@@ -1,8 +1,8 @@
 using Crestron.Logos.SplusObjects;
 using Crestron.Logos.SplusLibrary;
-namespace UserModule_SYBEZA
+namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
 {
-    public partial class UserModuleClass_SYBEZA : SplusObject
+    public partial class UserModuleClass_ELNOREX_MMS_IP_PROCESSOR : SplusObject
     {
         /// <summary>
         /// Handles one reply line from the server and passes it to the handler chosen by its
@@ -480,7 +480,7 @@ namespace UserModule_SYBEZA
                     __context__.SourceCodeLine = 1673;
                     CLEARLIST (  __context__  ) ; 
                     __context__.SourceCodeLine = 1676;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Browse" , HISTORY [ 1 ] . COMMAND ) > 0 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Browse" , HISTORY [ N ] . COMMAND ) > 0 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 1678;
                         P = (ushort) ( Functions.Find( " " , HISTORY[ N ].COMMAND ) ) ; 

@@ -13,9 +13,9 @@ using SplusStrings = Crestron.Logos.SplusObjects;
 using SplusFileOps = Crestron.Logos.SplusLibrary.File;
 
 
-namespace UserModule_SYBEZA
+namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
 {
-    public partial class UserModuleClass_SYBEZA : SplusObject
+    public partial class UserModuleClass_ELNOREX_MMS_IP_PROCESSOR : SplusObject
     {
         /// <summary>
         /// Handles new data in IP_RX$ and splits it into reply lines ending in CR LF, passing each
@@ -308,8 +308,8 @@ object THUMBSDOWN_OnPush_26(object __EventInfo__)
         
         
         __context__.SourceCodeLine = 2717;
-        // Sent only while THUMBSUP_ENABLED_FB is above 0.
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( THUMBSUP_ENABLED_FB  .Value > 0 ) ))  ) 
+        // Sent only while THUMBSDOWN_ENABLED_FB is above 0.
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( THUMBSDOWN_ENABLED_FB  .Value > 0 ) ))  ) 
             {
             __context__.SourceCodeLine = 2717;
             DOCOMMAND (  __context__ , "ThumbsDown") ; 
@@ -333,8 +333,8 @@ object THUMBSUP_OnPush_27(object __EventInfo__)
         
         
         __context__.SourceCodeLine = 2722;
-        // Sent only while THUMBSDOWN_ENABLED_FB is above 0.
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( THUMBSDOWN_ENABLED_FB  .Value > 0 ) ))  ) 
+        // Sent only while THUMBSUP_ENABLED_FB is above 0.
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( THUMBSUP_ENABLED_FB  .Value > 0 ) ))  ) 
             {
             __context__.SourceCodeLine = 2722;
             DOCOMMAND (  __context__ , "ThumbsUp") ; 
@@ -380,8 +380,9 @@ object END_OnPush_29(object __EventInfo__)
         
         __context__.SourceCodeLine = 2735;
         // The last page starts one page from the end. With 95 items and a paging value of 10 it
-        // starts at 86 and shows 86 to 95.
-        BROWSELIST (  __context__ , GSBROWSE, (ushort)( ((GILISTCOUNT - GIPAGINGVALUE) + 1) ), (ushort)( GIPAGINGVALUE ), (ushort)( 1 )) ; 
+        // starts at 86 and shows 86 to 95. A list shorter than a page starts at 1 rather than
+        // wrapping the ushort (5 items, paging 10 would give 65532).
+        BROWSELIST (  __context__ , GSBROWSE, (ushort)( (GILISTCOUNT > GIPAGINGVALUE) ? ((GILISTCOUNT - GIPAGINGVALUE) + 1) : 1 ), (ushort)( GIPAGINGVALUE ), (ushort)( 1 )) ; 
         
         
     }

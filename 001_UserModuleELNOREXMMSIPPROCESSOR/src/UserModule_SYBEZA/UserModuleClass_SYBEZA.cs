@@ -1,9 +1,9 @@
 using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 
-namespace UserModule_SYBEZA
+namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
 {
-    public partial class UserModuleClass_SYBEZA : SplusObject
+    public partial class UserModuleClass_ELNOREX_MMS_IP_PROCESSOR : SplusObject
     {
         /// <summary>
         /// Prints history entries 0 through 5 (six slots) only when DEBUG is exactly 1; the HISTORY
@@ -500,7 +500,7 @@ namespace UserModule_SYBEZA
                 GISEARCH = (ushort) ( 0 ) ; 
                 }
             
-            else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH__1__ == Functions.BoolToInt( GSBROWSE == "DvrTitles" ) ))  ) 
+            else if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH__1__ == Functions.BoolToInt( GSBROWSE == "DVRTitles" ) ))  ) 
                 { 
                 __context__.SourceCodeLine = 569;
                 PAGEFLIP (  __context__ , (ushort)( 1 )) ; 
@@ -679,7 +679,7 @@ namespace UserModule_SYBEZA
                 else 
                     {
                     __context__.SourceCodeLine = 628;
-                    // Prefix matches: "Instance..." lists media sources, "DvrTitles..." sets
+                    // Prefix matches: "Instance..." lists media sources, "DVRTitles..." sets
                     // button state 4, and any "Movie..." type sets state 3 with a "Movies"
                     // caption. Everything else uses state 1.
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Left( GSBROWSE ,  (int) ( 8 ) ) == "Instance" ))  ) ) 
@@ -691,7 +691,7 @@ namespace UserModule_SYBEZA
                     else 
                         {
                         __context__.SourceCodeLine = 633;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Left( GSBROWSE ,  (int) ( 9 ) ) == "DvrTitles" ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Left( GSBROWSE ,  (int) ( 9 ) ) == "DVRTitles" ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 635;
                             GIBUTTONSTATE = (ushort) ( 4 ) ; 
