@@ -34,7 +34,7 @@ namespace Crestron.Logos.SplusLibrary
           /// <summary>
           /// Sends a pulse output for the specified length of time.
           /// </summary>
-          /// <param name="pulseTime">Time (in milliseconds) that the pulse output should be held high before returning to 0.</param>
+          /// <param name="pulseTime">Time (in hundredths of a second) that the pulse output should be held high before returning to 0.</param>
           /// <param name="output">Name of the digital output on which the pulse should occur.</param>
           public static void Pulse(int pulseTime, DigitalOutput output)
           {
@@ -163,7 +163,7 @@ namespace Crestron.Logos.SplusLibrary
           /// <returns>String of data up to matched string.</returns>
           public static CrestronString Gather(CrestronString matchStr, StringInput input)
           {
-              return input.Gather(matchStr.Value.ToString(), -1);
+              return input.Gather(matchStr.Value.ToString(), -2);
           }
 
           /// <summary>
@@ -186,7 +186,7 @@ namespace Crestron.Logos.SplusLibrary
           /// <returns>String of data up to matched string.</returns>
           public static CrestronString Gather(string matchStr, StringInput input)
           {
-              return input.Gather(matchStr, -1);
+              return input.Gather(matchStr, -2);
           }
 
           /// <summary>
@@ -209,7 +209,7 @@ namespace Crestron.Logos.SplusLibrary
           /// <returns>String of data up to specified number of characters.</returns>
           public static CrestronString Gather(int length, StringInput input)
           {
-              return input.Gather(length, -1);
+              return input.Gather(length, -2);
           }
 
           /// <summary>
@@ -228,7 +228,7 @@ namespace Crestron.Logos.SplusLibrary
           /// Get the ASCII value of the first character in a String variable. 
           /// </summary>
           /// <param name="input">The String variable.</param>
-          /// <returns>ASCII value. If string is empty, returns 0.</returns>
+          /// <returns>ASCII value. If string is empty, returns 65535.</returns>
           public static ushort GetC(CrestronString input)
           {
               return input.GetC();
@@ -288,7 +288,7 @@ namespace Crestron.Logos.SplusLibrary
           }
 
           /// <summary>
-          /// Remove a specified number of characters in the given String, from the right side.
+          /// Remove a specified number of characters in the given String, from the left side.
           /// </summary>
           /// <param name="length">Number of characters to remove.</param>
           /// <param name="input">String variable that contains the characters.</param>
@@ -498,9 +498,7 @@ namespace Crestron.Logos.SplusLibrary
           /// <returns>Returns –1 if str1 is less than str2, 0 if str1 equals str2, and 1 if str1 is greater than str2.</returns>
           public static int CompareStrings(string str1, string str2)
           {
-              // CompareOrdinal can return any signed difference, not only -1, 0 and 1, so callers
-              // should test only the sign.
-              return System.String.CompareOrdinal(str1, str2);
+              return Math.Sign(System.String.CompareOrdinal(str1, str2));
           }
 
           /// <summary>
@@ -1074,7 +1072,7 @@ namespace Crestron.Logos.SplusLibrary
             lock (ResizeSingleDimArraySyncObject)
             {
                 int ReturnVal = ResizeArray<CrestronString>(ref StringArray, NewSize, structure);
-                if (NewSize > OldSize)
+                if (NewSize >= OldSize)
                 {
                     // The stored length is NewSize+1, so the bound is <=. This fills indices
                     // OldSize through NewSize, which replaces the slots the generic resize left
@@ -1697,8 +1695,7 @@ namespace Crestron.Logos.SplusLibrary
             {
                 rnd = new Random();
             }
-            // The exclusive upper bound means the results run from 0 to 65534.
-            return (ushort) rnd.Next(0, 0xFFFF);
+            return (ushort) rnd.Next(0, 0x10000);
         }
 
         /// <summary>
@@ -3252,9 +3249,9 @@ namespace Crestron.Logos.SplusLibrary
                     OffSet = -OffSet;
                     break;
 
-                // When the zone is unknown, the raw bias is returned without any adjustment or
-                // sign change.
+                // A zone without daylight saving returns the negated bias.
                 case 0:
+                    OffSet = -OffSet;
                     break;
             }
             return OffSet;

@@ -141,13 +141,13 @@ namespace Crestron.Logos.SplusObjects
         bool closing;
         public SplusTcpServer(int bufferSize, SplusObject owner) : base(bufferSize, owner) { }
 
-        /// <summary>Listens on the address (empty or 0.0.0.0: any) and port; takes one client at a time.</summary>
+        /// <summary>Listens on the address (empty, * or 0.0.0.0: any) and port; takes one client at a time.</summary>
         public short StartListening(CrestronString address, ushort port)
         {
             if (listener != null) return -5;
             string a = address.ToString();
             closing = false;
-            try { listener = new TcpListener(a == "" ? IPAddress.Any : Resolve(a), port); listener.Start(); }
+            try { listener = new TcpListener(a == "" || a == "*" ? IPAddress.Any : Resolve(a), port); listener.Start(); }
             catch (Exception) { listener = null; return -3; }
             NetworkDriver.PortNumber = ((IPEndPoint)listener.LocalEndpoint).Port;
             var l = listener;
