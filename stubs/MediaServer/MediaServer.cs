@@ -260,7 +260,7 @@ namespace MediaServerStub
             else if ((m = Regex.Match(w, "^Set(\\w*)Filter$", RegexOptions.IgnoreCase)).Success && Arg(1).Equals("Clear", StringComparison.OrdinalIgnoreCase))
             {
                 Stack(m.Groups[1].Value).Clear();
-                if (m.Groups[1].Value.Equals("Media", StringComparison.OrdinalIgnoreCase)) { Stack("Picture").Clear(); Stack("Video").Clear(); }
+                if (m.Groups[1].Value.Equals("Media", StringComparison.OrdinalIgnoreCase)) foreach (var l in filters.Values) l.Clear();
             }
             else if ((m = Regex.Match(w, "^Push(\\w*)Filter$", RegexOptions.IgnoreCase)).Success && Arg(1).Contains('='))
             {

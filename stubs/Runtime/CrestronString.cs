@@ -39,8 +39,11 @@ namespace Crestron.Logos.SplusObjects
                 Value.Clear();
                 Value.Append(s.Length > MaxCapacity ? s.Substring(0, MaxCapacity) : s);
                 Monitor.PulseAll(Value);
+                // a Gather woken by this counts as running from now on, so WaitIdle cannot slip in before it runs
+                for (; sleepers > 0; sleepers--, woken++) Scheduler.Resume();
             }
         }
+        int sleepers, woken;
         public virtual void UpdateValue(string s) => Set(s);
         public void UpdateValue(CrestronString s) => UpdateValue(s?.ToString());
         public virtual void SendValueToLogic() { }
@@ -147,12 +150,14 @@ namespace Crestron.Logos.SplusObjects
                 {
                     TimeSpan left = until - DateTime.UtcNow;
                     if (timeout == -1 || left <= TimeSpan.Zero) break;
-                    if (!waiting) { module = SplusObject.Leave(); Scheduler.Suspend(); waiting = true; }
+                    if (!waiting) { module = SplusObject.Leave(); waiting = true; }
+                    Scheduler.Suspend();
+                    sleepers++;
                     Monitor.Wait(Value, timeout == -2 ? Timeout.InfiniteTimeSpan : left);
+                    if (woken > 0) woken--; else { sleepers--; Scheduler.Resume(); }
                 }
                 r = end > 0 ? Remove(end) : Make("");
             }
-            if (waiting) Scheduler.Resume();
             module?.Enter(module.Ticket());
             return r;
         }

@@ -95,6 +95,7 @@ namespace Crestron.Logos.SplusObjects
         {
             SplusObject m = running;
             if (m == null) return null;
+            m.Save();   // an event that waits in Gather for its next message has done one: keep what it stored
             running = null;
             lock (m.turn) { m.serving++; Monitor.PulseAll(m.turn); }
             return m;
