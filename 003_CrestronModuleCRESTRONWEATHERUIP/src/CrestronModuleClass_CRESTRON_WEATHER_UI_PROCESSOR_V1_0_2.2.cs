@@ -312,7 +312,7 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
                 else 
                     {
                     __context__.SourceCodeLine = 970;
-                    SENDREQUEST (  __context__ , (ushort)( 4 ), G_SCURRENTLOCATIONID, "HD" , Functions.ItoA( (int)( G_ISELECTEDINDEX ) ) , Functions.ItoA( (int)( G_ISELECTEDINDEX ) ) , "3,4,5,9,10,12,13,14,17,18") ; 
+                    SENDREQUEST (  __context__ , (ushort)( 4 ), G_SCURRENTLOCATIONID, "HD" , Functions.ItoA( (int)( G_ISELECTEDINDEX ) ) , Functions.ItoA( (int)( G_ISELECTEDINDEX ) ) , "3,4,6,9,10,12,13,14,17,18") ; 
                     }
                 
                 } 

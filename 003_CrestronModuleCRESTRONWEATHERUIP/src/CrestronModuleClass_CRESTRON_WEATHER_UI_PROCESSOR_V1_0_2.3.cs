@@ -1027,7 +1027,7 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
                                                 // request type. For "HM" only the first hour fixes
                                                 // the hourly start day, and every hour then labels
                                                 // its own slot.
-                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (sREQUESTIDTYPE == "CM"))  ) ) 
+                                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (sREQUESTIDTYPE == "Def"))  ) ) 
                                                     {
                                                     __context__.SourceCodeLine = 1575;
                                                     G_ICURRENTDAYOFWEEK = (ushort) ( DAYOFWEEK( __context__ , sPARAMETERVALUE ) ) ; 

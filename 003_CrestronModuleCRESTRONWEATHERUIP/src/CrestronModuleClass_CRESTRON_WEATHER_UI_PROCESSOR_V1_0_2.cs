@@ -712,11 +712,11 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
                         IDAY = (ushort) ( G_ISTARTDAYOFWEEK + (G_IFIELDSSTARTINDEX - 1) + (IINDEX - 1) ) ; 
                         __context__.SourceCodeLine = 766;
                         // Folds the sum back into 0 to 6 so it can index G_SDAYOFWEEK. Sums of 7
-                        // to 12 lose 7, and sums above 12 lose 13.
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDAY > 12)  ) ) ) 
+                        // to 13 lose 7, and sums above 13 lose 14.
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (IDAY > 13)  ) ) ) 
                             {
                             __context__.SourceCodeLine = 767;
-                            IDAY = (ushort) ( IDAY - 13 ) ; 
+                            IDAY = (ushort) ( IDAY - 14 ) ; 
                             }
                         
                         else 
