@@ -11,7 +11,7 @@ namespace Tests
     {
         public readonly Wiring W;
         readonly List<string> lines = new();
-        public Run(Wiring w) { W = w; w.Line += s => { lock (lines) lines.Add(s); }; }
+        public Run(Wiring w) { W = w; w.Line += s => { lock (lines) lines.Add(s); }; w.Start(); }
 
         public Run Set(params string[] typed)
         {

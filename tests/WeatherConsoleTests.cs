@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Crestron.Logos.SplusObjects;
 using Host;
 using WeatherServerStub;
@@ -18,12 +17,10 @@ namespace Tests
         public void RestartRestoresDebugAndLogging()
         {
             Start().Set("Weather Debug Mode:2", "Weather En Logging:1");
-            // FunctionMain sets them as the host starts, before a listener can see the lines
-            var w = Wiring.Weather("127.0.0.1", server.Port);
-            for (int i = 0; i < 100 && w.Value("console.EN_LOGGING") != "1"; i++) Thread.Sleep(20);
-            Assert.Equal("1", w.Value("console.EN_LOGGING"));
-            Assert.Equal("1", w.Value("console.EN_DEBUG_UI"));
-            Assert.Equal("0", w.Value("console.EN_DEBUG_ENGINE"));
+            var r = Start();
+            r.Expect("console.EN_LOGGING=1");
+            r.Expect("console.EN_DEBUG_UI=1");
+            Assert.Equal("0", r.W.Value("console.EN_DEBUG_ENGINE"));
         }
 
         [Fact]

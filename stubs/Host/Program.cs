@@ -20,6 +20,7 @@ namespace Host
                 return 2;
             }
             w.Line += s => { lock (w) Console.Write(s); };
+            w.Start();
             string line;
             while ((line = Console.ReadLine()) != null)
             {

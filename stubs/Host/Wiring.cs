@@ -40,7 +40,7 @@ namespace Host
             return module;
         }
 
-        /// <summary>Starts each module's FunctionMain on its own thread, once all are joined.</summary>
+        /// <summary>Starts each module's FunctionMain on its own thread, once all are joined and listened to.</summary>
         public Wiring Start()
         {
             foreach (SplusObject m in Modules.Values) m.StartFunctionMain();
@@ -113,7 +113,7 @@ namespace Host
         {
             var w = new Wiring();
             w.Add("udp", new CrestronModule_UDP_PROCESSOR_V1_0.CrestronModuleClass_UDP_PROCESSOR_V1_0("udp", "1", CrestronStringEncoding.eEncodingASCII));
-            return w.Start();
+            return w;
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Host
             }
             var clock = (DigitalInput)w.signals["engine.CLOCK_1MIN"];
             w.clock = new Timer(_ => { clock.Set(1); clock.Set(0); }, null, 60000, 60000);
-            return w.Start();
+            return w;
         }
         Timer clock;
 
@@ -182,7 +182,7 @@ namespace Host
             {
                 try { client?.GetStream().Write(System.Text.Encoding.Latin1.GetBytes(v)); } catch (Exception) { }
             });
-            return w.Start();
+            return w;
         }
     }
 }
