@@ -78,6 +78,13 @@ namespace Crestron.Logos.SplusObjects
             t.Start();
             return t;
         }
+        /// <summary>Writes the end point's address into the string; -5 without one.</summary>
+        protected static short Address(IPEndPoint ep, CrestronString address)
+        {
+            if (ep == null) return -5;
+            address.UpdateValue(ep.Address.ToString());
+            return 0;
+        }
         protected short Send(Socket s, CrestronString data)
         {
             if (s == null || SocketStatus != 2) return -5;
@@ -121,12 +128,7 @@ namespace Crestron.Logos.SplusObjects
             return 0;
         }
         public short Send(CrestronString data) => Send(socket, data);
-        public short GetRemoteAddress(ref CrestronString address)
-        {
-            if (socket?.RemoteEndPoint is not IPEndPoint ep) return -5;
-            address.UpdateValue(ep.Address.ToString());
-            return 0;
-        }
+        public short GetRemoteAddress(ref CrestronString address) => Address(socket?.RemoteEndPoint as IPEndPoint, address);
         public short GetAddressAsRequested(ref CrestronString address)
         {
             address.UpdateValue(requested);
@@ -180,12 +182,7 @@ namespace Crestron.Logos.SplusObjects
             return 0;
         }
         public short Send(CrestronString data) => Send(client, data);
-        public short GetRemoteAddress(ref CrestronString address)
-        {
-            if (client?.RemoteEndPoint is not IPEndPoint ep) return -5;
-            address.UpdateValue(ep.Address.ToString());
-            return 0;
-        }
+        public short GetRemoteAddress(ref CrestronString address) => Address(client?.RemoteEndPoint as IPEndPoint, address);
     }
 
     /// <summary>Bound to 0.0.0.0 at the port, sending to the address at the same port; each datagram is one receive event.</summary>
@@ -238,12 +235,7 @@ namespace Crestron.Logos.SplusObjects
         static bool IsMulticast(IPAddress ip) => (ip.GetAddressBytes()[0] & 0xF0) == 0xE0;
         public int IsBroadcast() => remote != null && remote.Address.Equals(IPAddress.Broadcast) ? 1 : 0;
         public int IsMulticast() => remote != null && IsMulticast(remote.Address) ? 1 : 0;
-        public short GetSenderIPAddress(ref CrestronString address)
-        {
-            if (sender == null) return -5;
-            address.UpdateValue(sender.Address.ToString());
-            return 0;
-        }
+        public short GetSenderIPAddress(ref CrestronString address) => Address(sender, address);
     }
 }
 
