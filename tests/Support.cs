@@ -39,4 +39,12 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>The host's weather program against one stand-in weather server; each test's NVRAM in a fresh folder.</summary>
+    public abstract class WeatherProgram
+    {
+        static readonly WeatherServerStub.WeatherServer server = WeatherServerStub.WeatherServer.Start(0);
+        protected WeatherProgram() => Crestron.Logos.SplusObjects.SplusObject.NvramFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "nvram-" + Guid.NewGuid().ToString("N"));
+        protected static Run Start(int port = 0) => new Run(Wiring.Weather("127.0.0.1", port == 0 ? server.Port : port));
+    }
 }

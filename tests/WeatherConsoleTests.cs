@@ -7,11 +7,8 @@ using WeatherServerStub;
 namespace Tests
 {
     /// <summary>004 (console) in the host's weather program: typed lines that name no signal are console lines.</summary>
-    public class WeatherConsoleTests
+    public class WeatherConsoleTests : WeatherProgram
     {
-        static readonly WeatherServer server = WeatherServer.Start(0);
-        public WeatherConsoleTests() => SplusObject.NvramFolder = Path.Combine(Path.GetTempPath(), "nvram-" + Guid.NewGuid().ToString("N"));
-        static Run Start() => new Run(Wiring.Weather("127.0.0.1", server.Port));
 
         [Fact]
         public void RestartRestoresDebugAndLogging()

@@ -10,11 +10,8 @@ using WeatherServerStub;
 namespace Tests
 {
     /// <summary>002 (engine) in the host's weather program, fetching from the stand-in weather server.</summary>
-    public class WeatherEngineTests
+    public class WeatherEngineTests : WeatherProgram
     {
-        static readonly WeatherServer server = WeatherServer.Start(0);
-        public WeatherEngineTests() => SplusObject.NvramFolder = Path.Combine(Path.GetTempPath(), "nvram-" + Guid.NewGuid().ToString("N"));
-        static Run Start(int port = 0) => new Run(Wiring.Weather("127.0.0.1", port == 0 ? server.Port : port));
 
         /// <summary>Waits until the DATA_RESPONSE_OUT$ pieces, joined, hold the text.</summary>
         static void ExpectResponse(Run r, string text)

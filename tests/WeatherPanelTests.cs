@@ -9,12 +9,10 @@ using WeatherServerStub;
 namespace Tests
 {
     /// <summary>003 (ui) in the host's weather program, joined to the engine and the stand-in weather server.</summary>
-    public class WeatherPanelTests
+    public class WeatherPanelTests : WeatherProgram
     {
-        static readonly WeatherServer server = WeatherServer.Start(0);
-        public WeatherPanelTests() => SplusObject.NvramFolder = Path.Combine(Path.GetTempPath(), "nvram-" + Guid.NewGuid().ToString("N"));
 
-        static Run Panel() => new Run(Wiring.Weather("127.0.0.1", server.Port)).Set("ui.HOUR_FIELD_QTY=5", "ui.DAY_FIELD_QTY=5");
+        static Run Panel() => Start().Set("ui.HOUR_FIELD_QTY=5", "ui.DAY_FIELD_QTY=5");
         /// <summary>A panel whose engine has fetched New York.</summary>
         static Run Fetched(params string[] first)
         {
