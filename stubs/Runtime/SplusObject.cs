@@ -18,7 +18,6 @@ namespace Crestron.Logos.SplusObjects
     {
         static int busy;
         static readonly object gate = new object();
-        public static void Start(Func<object, object> code, object arg = null) => Start(() => code(arg));
         public static void Start(Func<object> code)
         {
             Resume();
