@@ -49,12 +49,7 @@ namespace Host
         void Name(string sig, object v) { signals[sig] = v; names[v] = sig; }
 
         /// <summary>Joins an output to an input, as a wire in the program does.</summary>
-        public void Join(string output, string input)
-        {
-            object o = signals[output];
-            if (!joins.TryGetValue(o, out var list)) joins[o] = list = new List<object>();
-            list.Add(signals[input]);
-        }
+        public void Join(string output, string input) => JoinTo(output, signals[input]);
 
         public static string Value(object sig) => sig switch
         {
@@ -74,11 +69,12 @@ namespace Host
         }
 
         /// <summary>Hands each change of an output to code of the processor's own.</summary>
-        public void Join(string output, Action<string> action)
+        public void Join(string output, Action<string> action) => JoinTo(output, action);
+        void JoinTo(string output, object to)
         {
             object o = signals[output];
             if (!joins.TryGetValue(o, out var list)) joins[o] = list = new List<object>();
-            list.Add(action);
+            list.Add(to);
         }
 
         static void Drive(object input, string v)
