@@ -112,8 +112,9 @@ namespace Tests
         {
             var r = Start().Set("engine.UNITS_FORMAT=1", "engine.DEFAULT_LOCATIONID$=USIL0225", "engine.GET_DEFAULT_WEATHER_DATA=1");
             r.Expect("engine.HAVE_DEFAULT_WEATHER_DATA=1");
-            // 24 F is -4 C, 14 F -10 C, 11 F -12 C (as 16-bit analogs); 15 mph 24 km/h, 25 mph 40 km/h
+            // 24 F is -4 C, 14 F -10 C, 11 F (wind chill and feels like) -12 C (as 16-bit analogs); 15 mph 24 km/h, 25 mph 40 km/h
             Assert.True(r.Has("engine.CURRENT_TEMP=65532") && r.Has("engine.CURRENT_DEWPOINT=65526") && r.Has("engine.CURRENT_WINDCHILL=65524"));
+            Assert.True(r.Has("engine.CURRENT_FEELSLIKE=65524"));
             Assert.True(r.Has("engine.CURRENT_WINDSPEED=24") && r.Has("engine.CURRENT_WINDGUST=40"));
             r.Set("engine.DATA_REQUEST_IN$=<DataRequest><RequestID>U</RequestID><Request LocationID=\"\" Type=\"Daily\" StartDay=\"1\" EndDay=\"1\" ParamList=\"6\" /></DataRequest>");
             ExpectResponse(r, "<Day DayNum=\"1\" P6=\"Partly cloudy. Low -8C.\" />");

@@ -525,15 +525,14 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
                         __context__.SourceCodeLine = 2255;
                         CURRENT . SFEELSLIKEF  .UpdateValue ( sValue  ) ; 
                         __context__.SourceCodeLine = 2257;
-                        if ( Functions.TestForTrue  ( ( Functions.Find( "-" , sValue ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt (UNITS_FORMAT  .UshortValue == 1))  ) ) 
                             {
                             __context__.SourceCodeLine = 2258;
-                            iMapValue = (ushort) ( (65535 - iMapValue) + 1 ) ; 
+                            sValue  .UpdateValue ( FTOC (  __context__ , sValue)  ) ; 
                             }
                         
                         __context__.SourceCodeLine = 2260;
-                        // This Atoi and sign mapping set the final FeelsLike output from the reply
-                        // text, with no unit conversion.
+                        // The feels-like temperature uses the same signed 16-bit mapping as the temperature.
                         iMapValue = (ushort) ( Functions.Atoi( sValue ) ) ; 
                         __context__.SourceCodeLine = 2262;
                         if ( Functions.TestForTrue  ( ( Functions.Find( "-" , sValue ))  ) ) 
