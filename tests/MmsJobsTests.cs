@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using Host;
@@ -122,6 +123,20 @@ namespace Tests
             Sent("QueueTitle T09");
             for (int i = 0; i < 100 && server.Queue().Count < 2; i++) System.Threading.Thread.Sleep(20);
             Assert.Equal(new[] { "Blue Hour", "Driftwood" }, server.Queue());
+            // an add through PLAYITEM jumps to the total the server then reports and unmutes, once
+            Do("mms.COMMAND$=BrowseAlbums");
+            Expect("LISTITEM$[2]=Blue Hour ");
+            Do("mms.TITLE_SELECT[2]!");
+            Expect("CAPTION=Blue Hour (1998)");
+            Do("mms.LIST_ADDTOQUEUE!");
+            Sent("PlayAlbum B02");
+            Sent("JumpToNowPlayingItem 3");
+            Sent("Mute False");
+            Do("mms.COMMAND$=QueueTitle T09", "mms.COMMAND$=BrowseNowPlaying");
+            Expect("LIST_POSITION=1-4 of 4");
+            Assert.DoesNotContain(r.Lines, l => l.Contains("IP_TX$=JumpTo") || l.Contains("IP_TX$=Mute"));
+            Assert.Equal(new[] { "PlayTitle T04", "PlayAlbum B02", "JumpToNowPlayingItem 3", "Mute False" },
+                server.Received().Where(c => c.StartsWith("Play") || c.StartsWith("JumpTo") || c.StartsWith("Mute")));
         }
 
         [Fact]

@@ -177,7 +177,7 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
         
         
         __context__.SourceCodeLine = 1801;
-        
+        GBJUMP = (ushort) ( JUMPTO ) ; 
         __context__.SourceCodeLine = 1804;
         
             {
