@@ -91,6 +91,14 @@ namespace Tests
             Do("mms.GO_BACK!");
             Sent("BrowseAlbums 1 10");
             Expect("CAPTION=Jazz", "LISTITEM$[3]=Kite Season ");
+            // browsed again after the Back, the list keeps its genre filter for the next Back
+            Do("mms.HOME!");
+            Expect("LIST_POSITION=1-3 of 3");
+            Do("mms.TITLE_SELECT[3]!");
+            Expect("CAPTION=Kite Season (2017)");
+            Do("mms.GO_BACK!");
+            Sent("PushMusicFilter Genre=G03");
+            Expect("LIST_POSITION=1-3 of 3", "CAPTION=Jazz", "LISTITEM$[3]=Kite Season ");
         }
 
         [Fact]

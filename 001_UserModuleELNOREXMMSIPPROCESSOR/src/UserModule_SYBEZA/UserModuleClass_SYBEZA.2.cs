@@ -315,6 +315,8 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                     CMD  .UpdateValue ( "Push" + GSFILTERCONTEXT [ GIBROWSINGMEDIA ] + "Filter " + FILTER  ) ; 
                     __context__.SourceCodeLine = 1601;
                     DOCOMMAND (  __context__ , CMD) ; 
+                    __context__.SourceCodeLine = 1602;
+                    GSFILTERS  .UpdateValue ( GSFILTERS + FILTER + " "  ) ; 
                     } 
                 
                 } 
