@@ -56,6 +56,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AlphaJumpStartsAtTheFirstRowsLetterPastALeadingArticleOnly()
+        {
+            var r = Rx(Module(), "BeginAlbums Total=2 Start=1 Alpha=1 \"Caption=Albums\"", "  Album {a1} \"Live at The Vanguard\" 0 \"\" \"\"",
+                "  Album {a2} \"Moanin\" 0 \"\" \"\"", "EndAlbums NoMore");
+            r.Expect("mms.ALPHA_VAL_INIT=76");
+            Rx(r, "BeginAlbums Total=2 Start=1 Alpha=1 \"Caption=Albums\"", "  Album {a3} \"The Band\" 0 \"\" \"\"",
+                "  Album {a1} \"Live at The Vanguard\" 0 \"\" \"\"", "EndAlbums NoMore");
+            r.Expect("mms.ALPHA_VAL_INIT=66");
+        }
+
+        [Fact]
         public void DvrTitlesUseTheThumbnailLayout()
         {
             var r = Rx(Module(), "BeginDVRTitles Total=1 Start=1 Alpha=0 \"Caption=Recorded TV\"", "  DvrTitle {d1} News", "EndDVRTitles NoMore");

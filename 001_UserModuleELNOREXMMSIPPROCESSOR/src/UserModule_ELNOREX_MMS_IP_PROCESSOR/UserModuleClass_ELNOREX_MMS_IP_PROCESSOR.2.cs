@@ -243,9 +243,9 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
             }
             
         /// <summary>
-        /// Returns the character code of a title's first significant letter. Remove cuts everything
-        /// up to and including the match out of IN$, so GetC then reads the character after "The "
-        /// or "A ". IN$ is changed by this call.
+        /// Returns the character code of a title's first significant letter. A leading "The " or
+        /// "A " is cut off IN$, so GetC then reads the character after it; an article further in
+        /// is left alone. IN$ is changed by this call.
         /// </summary>
         private ushort GETFIRSTCHAR (  SplusExecutionContext __context__, CrestronString IN__DOLLAR__ ) 
             { 
@@ -256,7 +256,7 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
             
             __context__.SourceCodeLine = 765;
             // "The " is checked first. "A " is looked for only when "The " is not found.
-            if ( Functions.TestForTrue  ( ( Functions.Find( "The ", IN__DOLLAR__ ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "The ", IN__DOLLAR__ ) == 1 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 766;
                 SBUF  .UpdateValue ( Functions.Remove ( "The ", IN__DOLLAR__, 1 )  ) ; 
@@ -265,7 +265,7 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
             else 
                 {
                 __context__.SourceCodeLine = 767;
-                if ( Functions.TestForTrue  ( ( Functions.Find( "A ", IN__DOLLAR__ ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Find( "A ", IN__DOLLAR__ ) == 1 ))  ) ) 
                     {
                     __context__.SourceCodeLine = 768;
                     SBUF  .UpdateValue ( Functions.Remove ( "A ", IN__DOLLAR__ )  ) ; 

@@ -375,11 +375,9 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
             int __SPLS_TMPVAR__SWTCH_3__ = ((int)DIRECTION);
             
                 { 
-                // The switch arm values are computed, so only DIRECTION 0 or 1 can match.
-                // DIRECTION 0 always matches here, since the guard term evaluates to 0 whatever
-                // NEXT_ENABLE holds. DIRECTION 1 matches the next arm only while PREV_ENABLE is
-                // on; otherwise nothing happens.
-                if ( (__SPLS_TMPVAR__SWTCH_3__ == ( Functions.BoolToInt ( Functions.TestForTrue(0)  && Functions.TestForTrue(Functions.BoolToInt( NEXT_ENABLE.Value != 0 )) ) )) ) 
+                // DIRECTION 0 pages forward only while NEXT_ENABLE is on, and DIRECTION 1 back
+                // only while PREV_ENABLE is on; otherwise nothing happens.
+                if ( (__SPLS_TMPVAR__SWTCH_3__ == 0) && Functions.TestForTrue(Functions.BoolToInt( NEXT_ENABLE.Value != 0 )) ) 
                     {
                     __context__.SourceCodeLine = 1921;
                     // Forward page start is clamped to the list length, e.g. start 21, paging 10,
@@ -398,7 +396,7 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                     BROWSELIST (  __context__ , GSBROWSE, (ushort)( TEMP ), (ushort)( TEMP2 ), (ushort)( 1 ) ) ; 
                     }
                 
-                else if ( (__SPLS_TMPVAR__SWTCH_3__ == ( Functions.BoolToInt ( Functions.TestForTrue(1)  && Functions.TestForTrue(Functions.BoolToInt( PREV_ENABLE.Value != 0 )) ) )) ) 
+                else if ( (__SPLS_TMPVAR__SWTCH_3__ == 1) && Functions.TestForTrue(Functions.BoolToInt( PREV_ENABLE.Value != 0 )) ) 
                     {
                     __context__.SourceCodeLine = 1931;
                     // Test before subtracting so the ushort cannot wrap, then floor at 1 because

@@ -198,10 +198,17 @@ object SCROLLBAR_POSITION_OnChange_21(object __EventInfo__)
                     }
                 
                 __context__.SourceCodeLine = 2688;
-                // The bar is inverted: its top value 65535 gives 0. GILISTCOUNT must be nonzero.
-                // With 100 items the step is 65535/100 = 655, so 65535 gives 0, 32767 gives
-                // 32768/655 = 50 and 0 gives 65535/655 = 100.
-                LIPOSITION = (ushort) ( (65535 - SCROLLBAR_POSITION  .UshortValue) / (65535 / GILISTCOUNT) ) ; 
+                // The bar is inverted: its top value 65535 gives 1. GILISTCOUNT must be nonzero.
+                // With 100 items the step is 65535/100 = 655, so 65535 gives 1, 32767 gives
+                // 32768/655 + 1 = 51 and 0 gives 65535/655 + 1 = 101, held to the last item 100.
+                LIPOSITION = (ushort) ( (65535 - SCROLLBAR_POSITION  .UshortValue) / (65535 / GILISTCOUNT) + 1 ) ; 
+                __context__.SourceCodeLine = 2688;
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( LIPOSITION > GILISTCOUNT ))  ) ) 
+                    {
+                    __context__.SourceCodeLine = 2688;
+                    LIPOSITION = (ushort) ( GILISTCOUNT ) ; 
+                    }
+                
                 __context__.SourceCodeLine = 2689;
                 // The browse asks for GIPAGINGVALUE items starting at LIPOSITION.
                 BROWSELIST (  __context__ , GSBROWSE, (ushort)( LIPOSITION ), (ushort)( GIPAGINGVALUE ), (ushort)( 1 )) ; 

@@ -639,6 +639,14 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                 LIST_POSITION  .UpdateValue ( ""  ) ; 
                 __context__.SourceCodeLine = 611;
                 SCROLLBAR_FB.Value = (ushort) ( 65535 ) ; 
+                __context__.SourceCodeLine = 625;
+                // An empty now-playing queue also blanks the transport fields.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GSBROWSE == "NowPlaying" ))  ) ) 
+                    {
+                    __context__.SourceCodeLine = 625;
+                    CLEARTRANSPORT (  __context__  ) ; 
+                    }
+                
                 __context__.SourceCodeLine = 612;
                 // An empty chapters list flips to the movie page again and returns early, skipping
                 // caption handling.
@@ -655,9 +663,9 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                 { 
                 __context__.SourceCodeLine = 619;
                 // Division happens before multiplication in integer arithmetic. Example: total
-                // 100, start 1 gives 65535 / 100 = 655, so the scrollbar is 64880. A later start
-                // position moves it further down.
-                SCROLLBAR_FB.Value = (ushort) ( 65535 - 65535 / GILISTCOUNT * GILISTSTARTPOS ) ; 
+                // 100, start 1 puts the scrollbar at the top (65535); start 11 gives 65535 / 100 =
+                // 655 times 10, so the scrollbar is 58985. A later start moves it further down.
+                SCROLLBAR_FB.Value = (ushort) ( 65535 - 65535 / GILISTCOUNT * (GILISTSTARTPOS - 1) ) ; 
                 __context__.SourceCodeLine = 622;
                 // The now-playing queue gets a fixed caption and button state 2, and leaves the
                 // transport fields as they are.
@@ -667,13 +675,6 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
                     GSFILTERSDESC  .UpdateValue ( "Now Playing List"  ) ; 
                     __context__.SourceCodeLine = 624;
                     GIBUTTONSTATE = (ushort) ( 2 ) ; 
-                    __context__.SourceCodeLine = 625;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt( GILISTCOUNT == 0 ))  ) ) 
-                        {
-                        __context__.SourceCodeLine = 625;
-                        CLEARTRANSPORT (  __context__  ) ; 
-                        }
-                    
                     } 
                 
                 else 
