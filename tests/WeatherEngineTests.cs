@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Crestron.Logos.SplusObjects;
 using Host;
@@ -14,7 +17,7 @@ namespace Tests
     {
 
         /// <summary>Waits until the DATA_RESPONSE_OUT$ pieces, joined, hold the text.</summary>
-        static void ExpectResponse(Run r, string text)
+        static string ExpectResponse(Run r, string text)
         {
             var sw = Stopwatch.StartNew();
             string all;
@@ -23,6 +26,7 @@ namespace Tests
                 if (sw.ElapsedMilliseconds > 10000) Assert.Fail("no response " + text + " in:\n" + all);
                 Thread.Sleep(20);
             }
+            return all;
         }
 
         [Fact]
@@ -79,6 +83,31 @@ namespace Tests
             ExpectResponse(r, "T5" + head + "<WeatherAlerts><Alert StateAbbr=\"NY\" Type=\"Winter Weather Advisory\"");
             ExpectResponse(r, "Type=\"Wind Advisory\"");
             ExpectResponse(r, "T6" + head + "<Image><Sector  P1=\"ncusa\" P2=\"r11\" P3=\"r11\" P4=\"ncusa\" /></Image></DataResponse>");
+        }
+
+        [Fact]
+        public void FullHourlyReplyComesWhole()
+        {
+            var r = Start().Set("engine.DEFAULT_LOCATIONID$=USNY0996", "engine.GET_DEFAULT_WEATHER_DATA=1");
+            r.Expect("engine.HAVE_DEFAULT_WEATHER_DATA=1");
+            // no range and no ParamList: hours 1 to 48 with all 18 attributes (UV Low all along), above 10000 characters
+            r.Set("engine.DATA_REQUEST_IN$=<DataRequest><RequestID>F</RequestID><Request LocationID=\"\" Type=\"Hourly\" /></DataRequest>");
+            string all = ExpectResponse(r, "P18=\"Low\" /></HourlyForecast></DataResponse>");
+            Assert.Matches("<Hour HourNum=\"48\" P1=[^>]* P18=\"Low\" /></HourlyForecast></DataResponse>", all);
+        }
+
+        [Fact]
+        public void ReportTimeWithoutSecondsKeepsItsMinutes()
+        {
+            // a server whose GMT report time has the hour:minute AM/PM layout
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string reply = "HTTP/1.1 200 OK\r\n\r\n<Cities><City Id=\"USNY0996\" Name=\"New York\" TimeZone=\"-5\"><CurrentObservation ReportTime=\"12/13/2026 6:22 PM\" TempF=\"36\" /></City></Cities>";
+            new Thread(() => { while (true) { var s = listener.AcceptTcpClient().GetStream(); new StreamReader(s).ReadLine(); s.Write(Encoding.ASCII.GetBytes(reply)); } }) { IsBackground = true }.Start();
+            var r = Start(((IPEndPoint)listener.LocalEndpoint).Port).Set("engine.DEFAULT_LOCATIONID$=USNY0996", "engine.GET_DEFAULT_WEATHER_DATA=1");
+            r.Expect("engine.HAVE_DEFAULT_WEATHER_DATA=1");
+            r.Set("engine.DATA_REQUEST_IN$=<DataRequest><RequestID>R</RequestID><Request LocationID=\"\" Type=\"Current\" ParamList=\"1\" /></DataRequest>");
+            ExpectResponse(r, "<CurrentObservation P1=\"12/13/2026 1:22 PM\" />");
         }
 
         [Fact]

@@ -306,7 +306,7 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
             __context__.SourceCodeLine = 785;
             _SIITERATOR__DOLLAR___0__ = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 786;
-            while ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (_SIITERATOR__DOLLAR___0__ < Functions.Length( SDATA )) ) ) ) 
+            while ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( Crestron.Logos.SplusLibrary.Functions.BoolToInt( (_SIITERATOR__DOLLAR___0__ <= Functions.Length( SDATA )) ) ) ) 
                 { 
                 __context__.SourceCodeLine = 788;
                 // Data longer than 250 characters is printed one 250-character piece at a time.
@@ -324,9 +324,9 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
                     __context__.SourceCodeLine = 795;
                     Trace( "{0}", Functions.Mid( SDATA ,  (int) ( _SIITERATOR__DOLLAR___0__ ) ,  (int) ( Functions.Length( SDATA ) + _SIITERATOR__DOLLAR___0__ - 1 ) )) ; 
                     __context__.SourceCodeLine = 796;
-                    // Setting the iterator to the full length makes the loop test fail, so the
+                    // Setting the iterator past the full length makes the loop test fail, so the
                     // loop ends after this last piece.
-                    _SIITERATOR__DOLLAR___0__ = (ushort) ( Functions.Length( SDATA ) ) ; 
+                    _SIITERATOR__DOLLAR___0__ = (ushort) ( Functions.Length( SDATA ) + 1 ) ; 
                     } 
                 
                 

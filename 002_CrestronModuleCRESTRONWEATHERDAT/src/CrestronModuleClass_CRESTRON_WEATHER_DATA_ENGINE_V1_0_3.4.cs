@@ -12,9 +12,10 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
         private void SENDRESPONSEDATA( Crestron.Logos.SplusObjects.SplusExecutionContext __context__, ushort ITYPE, Crestron.Logos.SplusObjects.CrestronString SREQUESTID, Crestron.Logos.SplusObjects.CrestronString SLOCATIONID, Crestron.Logos.SplusObjects.CrestronString SPARAMETER1, Crestron.Logos.SplusObjects.CrestronString SPARAMETER2, Crestron.Logos.SplusObjects.CrestronString SPARAMLIST ) 
             { 
             Crestron.Logos.SplusObjects.CrestronString SRESPONSE;
-            // The reply is built whole in a 10000-character buffer before any of it is sent. Full
-            // hourly output (48 hours x 18 attributes) all goes through this one buffer.
-            SRESPONSE  = new Crestron.Logos.SplusObjects.CrestronString( InheritedStringEncoding, 10000, this );
+            // The reply is built whole in a 65534-character buffer, as large as G_SDATA1, before any
+            // of it is sent. Full hourly output (48 hours x 18 attributes, under 15000 characters at
+            // most) all goes through this one buffer.
+            SRESPONSE  = new Crestron.Logos.SplusObjects.CrestronString( InheritedStringEncoding, 65534, this );
             Crestron.Logos.SplusObjects.CrestronString STEMP;
             // STEMP holds at most 8 characters. It carries one parameter ID at a time, and one
             // image sector value in case 8.

@@ -151,7 +151,8 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
             __context__.SourceCodeLine = 2048;
             // Each pass cuts the buffer up to and including the next ">", so G_SPARAMDATA holds
             // exactly one tag with its attributes. The branches below test that tag's name and
-            // fill the matching structure.
+            // fill the matching structure. The loop ends at "</Cities>", or when no ">" is left, as
+            // in a reply cut short.
             do 
                 { 
                 __context__.SourceCodeLine = 2050;
@@ -998,7 +999,7 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
                     }
                 
                 } 
-            while ( ! ( Functions.TestForTrue  ( ( Functions.Find( "</Cities>" , G_SPARAMDATA ))  ) ) ); 
+            while ( ! ( Functions.TestForTrue  ( ( Functions.Find( "</Cities>" , G_SPARAMDATA ))  ) || Functions.TestForTrue  ( Functions.BoolToInt( (Functions.Length( G_SPARAMDATA ) == 0) ) ) ) ); 
             __context__.SourceCodeLine = 2629;
             if ( Functions.TestForTrue  ( ( iRCType)  ) ) 
                 {

@@ -496,7 +496,8 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
 		BOFFSETDIRNEG = (ushort) ( 0 ) ; 
 		__context__.SourceCodeLine = 540;
 		// The fields must be taken in this order: month, day, year, hour, minute. Each Remove
-		// strips the part before the next delimiter.
+		// strips the part before the next delimiter; the minutes are the first number left, so
+		// "05 PM" and "05:00 PM" both give 5.
 		IMONTH = (ushort) ( Functions.Atoi( Functions.Remove ( "/" , STEMP1 ) ) ) ; 
 		__context__.SourceCodeLine = 541;
 		IDAY = (ushort) ( Functions.Atoi( Functions.Remove ( "/" , STEMP1 ) ) ) ; 
@@ -505,7 +506,7 @@ namespace CrestronModule_CRESTRON_WEATHER_DATA_ENGINE_V1_0_3
 		__context__.SourceCodeLine = 543;
 		IHOUR = (ushort) ( Functions.Atoi( Functions.Remove ( ":" , STEMP1 ) ) ) ; 
 		__context__.SourceCodeLine = 544;
-		IMINUTE = (ushort) ( Functions.Atoi( Functions.Remove ( ":" , STEMP1 ) ) ) ; 
+		IMINUTE = (ushort) ( Functions.Atoi( STEMP1 ) ) ; 
 		__context__.SourceCodeLine = 545;
 		// Converts the 12-hour clock to 24-hour time so that the minutes count runs from 0 to
 		// 1439. For example, 12 PM stays 12 and 12 AM becomes 0. With neither marker present, the
