@@ -109,6 +109,13 @@ namespace Tests
             r.ExpectText("ui.FIELD_TEMPERATURE$[5]=");
         }
 
+        /// <summary>New York's low of 31° F is -0.56° C, which rounds away from zero to -1.</summary>
+        [Fact]
+        public void CelsiusJustBelowZeroKeepsItsSign()
+        {
+            Fetched("ui.UNITS_FORMAT=1").Expect("ui.CURRENT_TEMPERATUREL$=-1°");
+        }
+
         /// <summary>The weekend page counts from today's weekday, which the "Def" hourly reply gives.</summary>
         [Fact]
         public void WeekendCountsFromTodaysWeekday()

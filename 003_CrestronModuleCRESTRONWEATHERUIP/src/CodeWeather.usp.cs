@@ -487,7 +487,7 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.Abs( LMOD ) >= 500) ))  ) ) 
                 {
                 __context__.SourceCodeLine = 350;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (L2 < 0) ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (L1 < 0) ))  ) ) 
                     {
                     __context__.SourceCodeLine = 351;
                     L2 = (int) ( L2 - 1 ) ; 
@@ -545,7 +545,7 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
             // The index starts at 1 because SIMPL+ string positions used by Mid are 1-based.
             ICOUNT = (ushort) ( 1 ) ; 
             __context__.SourceCodeLine = 296;
-            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ICOUNT < Functions.Length( SDATA )) ))  ) ) 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (ICOUNT <= Functions.Length( SDATA )) ))  ) ) 
                 {
                 __context__.SourceCodeLine = 298;
                 // This tests the total buffer length, not what is left to print, so a buffer over
@@ -565,9 +565,9 @@ namespace CrestronModule_CRESTRON_WEATHER_UI_PROCESSOR_V1_0_2
                     __context__.SourceCodeLine = 305;
                     Trace( "{0}", Functions.Mid( SDATA, (int)(ICOUNT), (int)((Functions.Length( SDATA ) + ICOUNT - 1)) )) ; 
                     __context__.SourceCodeLine = 306;
-                    // Setting the index to the buffer length makes the loop condition false, so
+                    // Setting the index past the buffer length makes the loop condition false, so
                     // the loop ends after this piece.
-                    ICOUNT = (ushort) ( Functions.Length( SDATA ) ) ; 
+                    ICOUNT = (ushort) ( Functions.Length( SDATA ) + 1 ) ; 
                     }
                 
                 __context__.SourceCodeLine = 296;
