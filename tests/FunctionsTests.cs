@@ -115,6 +115,16 @@ namespace Tests
         }
 
         [Fact]
+        public void RandomReachesItsUpperBoundAndTakesBoundsEitherWay()
+        {
+            Functions.Seed(1);
+            var seen = new bool[4];
+            for (int i = 0; i < 1000; i++) seen[Functions.Random(1, 3)] = true;
+            Assert.Equal(new[] { false, true, true, true }, seen);
+            Assert.InRange(Functions.Random(5, 3), 3, 5);
+        }
+
+        [Fact]
         public void L3_DateAndTime()
         {
             Assert.Equal(DateTime.Today, DateTime.ParseExact(Functions.Date(3).ToString(), "yyyy/MM/dd", CultureInfo.CurrentCulture));

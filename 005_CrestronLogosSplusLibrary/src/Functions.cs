@@ -26,6 +26,7 @@ namespace Crestron.Logos.SplusLibrary
         static object ResizeDoubleDimArraySyncObject = new object();
         static object ResizeSingleDimArraySyncObject = new object();
         static object ResizeStringSyncObject = new object();
+        static object RandomSyncObject = new object();
 
         private Functions()
         {
@@ -1674,15 +1675,17 @@ namespace Crestron.Logos.SplusLibrary
         /// <returns>Random number generated.</returns>
         public static ushort Random(ushort LowerBound, ushort UpperBound)
         {
-            // The generator is created on first use with a time-based seed, unless Seed has
-            // already set one.
-            if (rnd == null)
+            lock (RandomSyncObject)
             {
-                rnd = new Random();
+                // The generator is created on first use with a time-based seed, unless Seed has
+                // already set one.
+                if (rnd == null)
+                {
+                    rnd = new Random();
+                }
+                // Both bounds can be returned, and they may be given in either order.
+                return (ushort )rnd.Next ( Math.Min(LowerBound, UpperBound), Math.Max(LowerBound, UpperBound) + 1);
             }
-            // Random.Next excludes its upper bound, so UpperBound itself is never returned. Equal
-            // bounds return LowerBound.
-            return (ushort )rnd.Next ( LowerBound, UpperBound);
         }
 
         /// <summary>
@@ -1691,11 +1694,14 @@ namespace Crestron.Logos.SplusLibrary
         /// <returns>pseudo-random ushort between 0 and 65535.</returns>
         public static ushort Rnd()
         {
-            if (rnd == null)
+            lock (RandomSyncObject)
             {
-                rnd = new Random();
+                if (rnd == null)
+                {
+                    rnd = new Random();
+                }
+                return (ushort) rnd.Next(0, 0x10000);
             }
-            return (ushort) rnd.Next(0, 0x10000);
         }
 
         /// <summary>
@@ -2014,8 +2020,7 @@ namespace Crestron.Logos.SplusLibrary
         /// <returns>8 bit ASCII character. </returns>
         public static CrestronString Chr(int Code)
         {
-            // The code is cast straight to a char with no range check.
-            return new CrestronString((char)Code);
+            return new CrestronString((char)(Code > 255 ? 0 : Code));
         }
 
         /// <summary>
