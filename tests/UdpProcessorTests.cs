@@ -66,6 +66,42 @@ namespace Tests
             peer.Close();
         }
 
+        /// <summary>One READQUEUE pulse; the first of the five copies it sends.</summary>
+        static string ReadQueue(Run r, Socket peer)
+        {
+            r.Set("udp.READQUEUE=1", "udp.READQUEUE=0");
+            string d = Receive(peer);
+            for (int i = 0; i < 4; i++) Receive(peer);
+            return d;
+        }
+
+        [Fact]
+        public void TxLeavesQueuedChangesPending()
+        {
+            var r = Connected(out var peer);
+            r.Set("udp.DIGIN[1]=1", "udp.DIGIN[2]=1", "udp.TX$=hi");
+            for (int i = 0; i < 5; i++) Assert.Equal(Datagram(3, 1, "hi"), Receive(peer));
+            Assert.Equal(Datagram(3, 2, "D01"), ReadQueue(r, peer));
+            Assert.Equal(Datagram(3, 3, "D02"), ReadQueue(r, peer));
+            r.Expect("udp.QUEUEACTIVE=0");
+            peer.Close();
+        }
+
+        [Fact]
+        public void FiftyQueuedChangesStillSendTheNewest()
+        {
+            var r = Connected(out var peer);
+            r.Set("udp.DIGIN[1]=1");
+            ReadQueue(r, peer);
+            r.Clear();
+            for (int v = 1; v <= 50; v++) r.Set("udp.ANALOGIN[1]=" + v);
+            string last = null;
+            for (int seq = 2; seq <= 50; seq++) last = ReadQueue(r, peer);
+            Assert.Equal(Datagram(3, 50, "A01=50"), last);
+            r.Expect("udp.QUEUEACTIVE=0");
+            peer.Close();
+        }
+
         [Fact]
         public void ReceivedDatagramsAreDecoded()
         {
@@ -78,6 +114,16 @@ namespace Tests
             Send(peer, Datagram(3, 3, "S03=hello"));
             r.Expect("udp.STRINGOUT[3]=hello");
             r.Expect("udp.RX$=S03=hello");
+            peer.Close();
+        }
+
+        [Fact]
+        public void LongStringValuesAreNotCut()
+        {
+            var r = Connected(out var peer);
+            string text = new string('x', 30) + "end";
+            Send(peer, Datagram(3, 1, "S02=" + text));
+            r.Expect("udp.STRINGOUT[2]=" + text);
             peer.Close();
         }
 

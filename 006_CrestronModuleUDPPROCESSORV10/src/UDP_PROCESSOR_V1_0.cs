@@ -89,6 +89,14 @@ namespace CrestronModule_UDP_PROCESSOR_V1_0
                 QUEUESTORE = (ushort) ( (QUEUESTORE + 1) ) ; 
                 }
             
+            // A full ring gives up its oldest messages: the store index reaching the recall index
+            // would make the queue look empty, and before the first send (recall index 0) the wrap
+            // would overwrite slot 1 unsent. The recall index moves to just past the new slot.
+            if ( Functions.TestForTrue ( Functions.BoolToInt ( (QUEUESTORE == QUEUERECALL) || ((QUEUESTORE == 1) && (QUEUERECALL == 0) && (Functions.Length( QUEUEMESSAGES[ 1 ] ) > 0)) ) ) )  
+                {
+                QUEUERECALL = (ushort) ( (Mod( (int)QUEUESTORE , 50 ) + 1) ) ; 
+                }
+            
             __context__.SourceCodeLine = 91;
             // The message is written into the slot just claimed. The store index always points at
             // the newest entry.
@@ -137,7 +145,7 @@ namespace CrestronModule_UDP_PROCESSOR_V1_0
             CrestronString TMPTYPECHAR;
             TMPTYPECHAR  = new CrestronString( InheritedStringEncoding, 1, this );
             CrestronString TMPLASTSTR;
-            TMPLASTSTR  = new CrestronString( InheritedStringEncoding, 20, this );
+            TMPLASTSTR  = new CrestronString( InheritedStringEncoding, 1000, this );
             ushort I = 0;
             
             
@@ -173,7 +181,7 @@ namespace CrestronModule_UDP_PROCESSOR_V1_0
                     __context__.SourceCodeLine = 124;
                     // Dropping the four characters of type, two index digits and "=" leaves the
                     // value. For example, "A05=1234" becomes "1234", and "S03=hello" becomes
-                    // "hello". Only 20 characters fit in TMPLASTSTR.
+                    // "hello".
                     TMPLASTSTR  .UpdateValue ( Functions.Right (  MESSAGE ,  (int) ( (Functions.Length( MESSAGE ) - 4) )  )  ) ; 
                     __context__.SourceCodeLine = 126;
                     // An index outside 1 to 10 is discarded here so that the output arrays are
@@ -498,11 +506,13 @@ object STRINGIN_OnChange_5 ( Object __EventInfo__ )
 }
 
 /// <summary>
-/// TX$ bypasses the queue. It writes into slot 1, points QUEUERECALL there and sends at once.
+/// TX$ bypasses the queue. It writes into slot 0, which the queue never uses, points QUEUERECALL
+/// there and sends at once, then gives the queue its recall index back.
 /// </summary>
 object TX__DOLLAR___OnChange_6 ( Object __EventInfo__ )
 
     { 
+    ushort RECALL = 0;
     
     SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
     try
@@ -512,11 +522,13 @@ object TX__DOLLAR___OnChange_6 ( Object __EventInfo__ )
         if ( Functions.TestForTrue ( Functions.BoolToInt ( CONNECTFB  .Value == 1 ) ) )  
             { 
             __context__.SourceCodeLine = 247;
-            QUEUERECALL = (ushort) ( 1 ) ; 
+            RECALL = (ushort) ( QUEUERECALL ) ; 
+            QUEUERECALL = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 248;
             QUEUEMESSAGES [ QUEUERECALL]  .UpdateValue ( TX__DOLLAR__  ) ; 
             __context__.SourceCodeLine = 249;
             GENERATECOMMAND (  __context__  ) ; 
+            QUEUERECALL = (ushort) ( RECALL ) ; 
             } 
         
         
@@ -592,12 +604,12 @@ object UDP_OnSocketReceive_7 ( Object __Info__ )
                         DECODEMESSAGE (  __context__  ) ; 
                         __context__.SourceCodeLine = 285;
                         RX__DOLLAR__  .UpdateValue ( MESSAGE  ) ; 
+                        __context__.SourceCodeLine = 287;
+                        // The sequence is recorded only once its message is taken, so a copy that
+                        // failed the checksum leaves the next copy to be read.
+                        SEQUENCEPREV = (ushort) ( SEQUENCERC ) ; 
                         } 
                     
-                    __context__.SourceCodeLine = 287;
-                    // The sequence is recorded whenever it differs from the previous one, whether
-                    // or not the checksum matched.
-                    SEQUENCEPREV = (ushort) ( SEQUENCERC ) ; 
                     } 
                 
                 } 
@@ -662,7 +674,7 @@ public override void LogosSplusInitialize()
 {
     _SplusNVRAM = new SplusNVRAM( this );
     MESSAGE  = new CrestronString( InheritedStringEncoding, 1000, this );
-    // Fifty-one slots are allocated so that indexes 1 to 50 can be used directly.
+    // Fifty-one slots are allocated so that indexes 1 to 50 can be used directly; slot 0 carries TX$.
     QUEUEMESSAGES = new CrestronString[ 51 ];
     for( uint i = 0; i < 51; i++ )
         QUEUEMESSAGES [i] = new CrestronString( InheritedStringEncoding, 1000, this );
