@@ -102,6 +102,16 @@ namespace Tests
         }
 
         [Fact]
+        public void ActorsAreCutBackToAWholeNameOnlyPast128Characters()
+        {
+            var r = Rx(Module(), "MovieProperty \"Actors=Ann Lee; Ben Ortiz\"");
+            r.Expect("mms.MEDIAINFO6$=Ann Lee; Ben Ortiz");
+            string five = "Dora Quinn-Abernathy; Dora Quinn-Abernathy; Dora Quinn-Abernathy; Dora Quinn-Abernathy; Dora Quinn-Abernathy";
+            Rx(r, "MovieProperty \"Actors=" + five + "; Dora Quinn-Abernathy; Dora Quinn-Abernathy\"");
+            r.Expect("mms.MEDIAINFO6$=" + five);
+        }
+
+        [Fact]
         public void SupportsFlagsBecomeButtonStateBits()
         {
             State(Module(), "SupportsMusic=True", "SupportsVideos=False", "SupportsRadio=True", "SupportsStatus=True").Expect("mms.BUTTON_STATE=129");

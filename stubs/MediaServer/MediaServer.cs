@@ -421,7 +421,7 @@ namespace MediaServerStub
             if (m == null) { Send(s, "Error: Unknown movie"); return; }
             string Names(string k, string sep) => string.Join(sep, m[k].Split(',').Select(Find).Where(x => x != null).Select(x => x.Name));
             Send(s, string.Concat(new[] { "Name=" + m.Name, "Genre=" + Names("MovieGenre", ", "), "Rating=" + Names("MovieRating", ""),
-                "Minutes=" + m["Minutes"], "Year=" + Names("MovieYear", ""), "Actors=" + Names("MoviePerson", "; ") + ";", "Synopsis=" + m["Synopsis"] }
+                "Minutes=" + m["Minutes"], "Year=" + Names("MovieYear", ""), "Actors=" + Names("MoviePerson", "; "), "Synopsis=" + m["Synopsis"] }
                 .Select(p => $"MovieProperty {Q(p)}\r\n")));
         }
 

@@ -461,9 +461,14 @@ namespace UserModule_ELNOREX_MMS_IP_PROCESSOR
             if ( Functions.TestForTrue  ( ( __SPLS_TMPVAR__SWTCH_4__ == Functions.BoolToInt ( SMOVIEFIELD == "Actors" ) )) ) 
                 { 
                 __context__.SourceCodeLine = 974;
-                // Cuts the actor list back to the last ";" found searching backwards from position
-                // 128, so the shown list ends on a whole name.
-                SMOVIEDATA  .UpdateValue ( Functions.Left ( SMOVIEDATA ,  (int) ( (Functions.ReverseFind( ";" , SMOVIEDATA , 128 ) - 1) ) )  ) ; 
+                // An actor list over 128 characters is cut back to the last ";" found searching
+                // backwards from position 128, so the shown list ends on a whole name.
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.Length( SMOVIEDATA ) > 128 ))  ) ) 
+                    {
+                    __context__.SourceCodeLine = 974;
+                    SMOVIEDATA  .UpdateValue ( Functions.Left ( SMOVIEDATA ,  (int) ( (Functions.ReverseFind( ";" , SMOVIEDATA , 128 ) - 1) ) )  ) ; 
+                    }
+                
                 __context__.SourceCodeLine = 975;
                 MEDIAINFO6__DOLLAR__  .UpdateValue ( SMOVIEDATA  ) ; 
                 } 
