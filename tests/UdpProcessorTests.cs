@@ -32,6 +32,14 @@ namespace Tests
         }
         void Send(Socket peer, string d) => peer.SendTo(Encoding.ASCII.GetBytes(d), new IPEndPoint(IPAddress.Loopback, p));
         static string Receive(Socket peer) { var b = new byte[2048]; return Encoding.ASCII.GetString(b, 0, peer.Receive(b)); }
+        /// <summary>One READQUEUE pulse; the first of the five copies it sends.</summary>
+        static string ReadQueue(Run r, Socket peer)
+        {
+            r.Set("udp.READQUEUE=1", "udp.READQUEUE=0");
+            string d = Receive(peer);
+            for (int i = 0; i < 4; i++) Receive(peer);
+            return d;
+        }
 
         [Fact]
         public void ConnectAndDisconnect()
@@ -57,22 +65,11 @@ namespace Tests
             var r = Connected(out var peer);
             r.Set("udp.DIGIN[7]=1", "udp.ANALOGIN[2]=1234");
             r.Expect("udp.QUEUEACTIVE=1");
-            r.Set("udp.READQUEUE=1", "udp.READQUEUE=0");
-            Assert.Equal(Datagram(3, 1, "D07"), Receive(peer));
-            for (int i = 0; i < 4; i++) Receive(peer);
+            Assert.Equal(Datagram(3, 1, "D07"), ReadQueue(r, peer));
             r.Set("udp.READQUEUE=1");
             Assert.Equal(Datagram(3, 2, "A02=1234"), Receive(peer));
             r.Expect("udp.QUEUEACTIVE=0");
             peer.Close();
-        }
-
-        /// <summary>One READQUEUE pulse; the first of the five copies it sends.</summary>
-        static string ReadQueue(Run r, Socket peer)
-        {
-            r.Set("udp.READQUEUE=1", "udp.READQUEUE=0");
-            string d = Receive(peer);
-            for (int i = 0; i < 4; i++) Receive(peer);
-            return d;
         }
 
         [Fact]
